@@ -1,0 +1,11 @@
+using System;
+using SIL2Unicode;
+
+class Program
+{
+	[STAThread]
+	static void Main()
+	{
+		Console.WriteLine(new AboutDialogBox().ShowDialog());
+	}
+}
